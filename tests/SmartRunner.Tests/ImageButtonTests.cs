@@ -31,28 +31,21 @@ namespace SmartRunner.Tests
             return new PressableButton { Size = new Size(80, 60), ButtonEnabled = enabled };
         }
 
-        private static Bitmap Paint(Control control)
-        {
-            Bitmap bitmap = new Bitmap(control.Width, control.Height);
-            control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-            return bitmap;
-        }
-
         [Fact]
         public void FrameShiftsOnePixelWhilePressedOnlyWhenEnabled()
         {
             PressableButton button = NewButton(true);
-            Assert.Equal(LightBlue, Paint(button).GetPixel(0, 0).ToArgb());
+            Assert.Equal(LightBlue, Painting.Of(button).GetPixel(0, 0).ToArgb());
 
             button.Press();
-            Bitmap pressed = Paint(button);
+            Bitmap pressed = Painting.Of(button);
             Assert.NotEqual(LightBlue, pressed.GetPixel(0, 0).ToArgb());
             Assert.Equal(LightBlue, pressed.GetPixel(1, 1).ToArgb());
             Assert.Equal(LightBlue, pressed.GetPixel(79, 59).ToArgb());
 
             PressableButton disabled = NewButton(false);
             disabled.Press();
-            Assert.Equal(LightBlue, Paint(disabled).GetPixel(0, 0).ToArgb());
+            Assert.Equal(LightBlue, Painting.Of(disabled).GetPixel(0, 0).ToArgb());
         }
 
         [Fact]
@@ -65,7 +58,7 @@ namespace SmartRunner.Tests
             button.Press();
             button.Release();
             Assert.Equal(1, clicks);
-            Assert.Equal(LightBlue, Paint(button).GetPixel(0, 0).ToArgb());
+            Assert.Equal(LightBlue, Painting.Of(button).GetPixel(0, 0).ToArgb());
 
             button.ButtonEnabled = false;
             button.Release();
