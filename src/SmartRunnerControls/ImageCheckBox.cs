@@ -43,10 +43,13 @@ namespace SmartRunnerControls
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            // Each resource read gives a new bitmap, so it is disposed once drawn.
             if (Checked)
-                e.Graphics.DrawImage(Resources.check_box_checked,0,0);
+                using (Bitmap image = Resources.check_box_checked)
+                    e.Graphics.DrawImage(image,0,0);
             else
-                e.Graphics.DrawImage(Resources.check_box_unchecked, 0, 0);
+                using (Bitmap image = Resources.check_box_unchecked)
+                    e.Graphics.DrawImage(image, 0, 0);
         }
         #endregion
 

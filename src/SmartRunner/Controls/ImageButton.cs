@@ -26,6 +26,10 @@ namespace SmartRunner.Controls
             {
                 components.Dispose();
             }
+            if (disposing && (bmpBuffer != null))
+            {
+                bmpBuffer.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion
@@ -92,6 +96,8 @@ namespace SmartRunner.Controls
 
             this.MouseUp += new MouseEventHandler((object sender, MouseEventArgs e) =>
             {
+                _mouse_down = false;
+                this.Invalidate();
             });
         }
 
@@ -111,6 +117,7 @@ namespace SmartRunner.Controls
             {
                 if (bmpBuffer.Width != this.Width - 1 || bmpBuffer.Height != this.Height - 1)
                 {
+                    bmpBuffer.Dispose();
                     bmpBuffer = new Bitmap(this.Width - 1, this.Height - 1);
                 }
             }
@@ -124,17 +131,26 @@ namespace SmartRunner.Controls
 
             // The caption starts 7px below the image height, which leaves a 4px gap under an image
             // drawn at y = 3.
-            SizeF caption_sz = e.Graphics.MeasureString(Caption,new Font("Tahoma",7,FontStyle.Regular));
+            Font font = new Font("Tahoma", 7, FontStyle.Regular);
+            SolidBrush brush = new SolidBrush(Color.Gray);
+            Pen pen = new Pen(Color.LightBlue);
+            SizeF caption_sz = e.Graphics.MeasureString(Caption,font);
             if (!string.IsNullOrEmpty(Caption))
-                g.DrawString(Caption, new Font("Tahoma", 7, FontStyle.Regular), 
-                    new SolidBrush(Color.Gray), new RectangleF((bmpBuffer.Width - caption_sz.Width) / 2,0 + 7 + (Image != null ? Image.Height : 0), caption_sz.Width, caption_sz.Height));
+                g.DrawString(Caption, font, 
+                    brush, new RectangleF((bmpBuffer.Width - caption_sz.Width) / 2,0 + 7 + (Image != null ? Image.Height : 0), caption_sz.Width, caption_sz.Height));
 
-            g.DrawRectangle(new Pen(Color.LightBlue), 0, 0, this.bmpBuffer.Width - 1, this.bmpBuffer.Height - 1);
+            g.DrawRectangle(pen, 0, 0, this.bmpBuffer.Width - 1, this.bmpBuffer.Height - 1);
 
             System.Drawing.Imaging.ImageAttributes imgattr = new System.Drawing.Imaging.ImageAttributes();
 
             // Only an enabled button shifts when pressed. A disabled one stays still.
             e.Graphics.DrawImage(bmpBuffer, (_mouse_down && ButtonEnabled) ? 1 : 0, (_mouse_down && ButtonEnabled) ? 1 : 0);
+
+            imgattr.Dispose();
+            pen.Dispose();
+            brush.Dispose();
+            font.Dispose();
+            g.Dispose();
 
         }
         #endregion
@@ -147,7 +163,8 @@ namespace SmartRunner.Controls
 
         #region "Mouse Effects"
         /// <summary>
-        /// The pressed state is cleared only here, because the MouseUp handler leaves it alone.
+        /// The pressed state is cleared here and in the MouseUp handler, which also covers a
+        /// release off the button, where no click comes.
         /// Subscribers see the click only while ButtonEnabled is true.
         /// </summary>
         protected override void OnClick(EventArgs e)
