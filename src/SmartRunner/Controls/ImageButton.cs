@@ -141,12 +141,9 @@ namespace SmartRunner.Controls
 
             g.DrawRectangle(pen, 0, 0, this.bmpBuffer.Width - 1, this.bmpBuffer.Height - 1);
 
-            System.Drawing.Imaging.ImageAttributes imgattr = new System.Drawing.Imaging.ImageAttributes();
-
             // Only an enabled button shifts when pressed. A disabled one stays still.
             e.Graphics.DrawImage(bmpBuffer, (_mouse_down && ButtonEnabled) ? 1 : 0, (_mouse_down && ButtonEnabled) ? 1 : 0);
 
-            imgattr.Dispose();
             pen.Dispose();
             brush.Dispose();
             font.Dispose();
