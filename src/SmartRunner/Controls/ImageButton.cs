@@ -137,7 +137,7 @@ namespace SmartRunner.Controls
             SizeF caption_sz = e.Graphics.MeasureString(Caption,font);
             if (!string.IsNullOrEmpty(Caption))
                 g.DrawString(Caption, font, 
-                    brush, new RectangleF((bmpBuffer.Width - caption_sz.Width) / 2,0 + 7 + (Image != null ? Image.Height : 0), caption_sz.Width, caption_sz.Height));
+                    brush, new RectangleF((bmpBuffer.Width - caption_sz.Width) / 2, 7 + (Image != null ? Image.Height : 0), caption_sz.Width, caption_sz.Height));
 
             g.DrawRectangle(pen, 0, 0, this.bmpBuffer.Width - 1, this.bmpBuffer.Height - 1);
 
